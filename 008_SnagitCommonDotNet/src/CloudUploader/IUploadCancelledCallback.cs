@@ -1,0 +1,7 @@
+namespace SnagitCommonDotNet.CloudUploader
+{
+    public interface IUploadCancelledCallback
+    {
+        void OnUploadCancel();
+    }
+}

@@ -1,0 +1,7 @@
+namespace SnagitCommonDotNet.CloudUploader
+{
+	public interface IUploadWindowClosingCallback
+	{
+		void OnWindowClosing();
+	}
+}

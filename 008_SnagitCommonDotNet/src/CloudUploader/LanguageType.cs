@@ -1,0 +1,9 @@
+namespace SnagitCommonDotNet.CloudUploader
+{
+	public enum LanguageType
+	{
+		English,
+		German,
+		Japanese,
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+using CodeGeneration;
+
+namespace SnagitCommonDotNet.ComputerVision
+{
+    /// <summary>
+    /// Returns the most common color of the image behind the native handle.
+    /// </summary>
+    [GenerateInteropController]
+    public interface IComputerVision
+    {
+        InteropColor GetDominantColor(IntPtr hImage);
+    }
+}

@@ -1,0 +1,11 @@
+namespace SnagitCommonDotNet.EnhancedTooltip
+{
+    /// <summary>
+    /// Layout direction of the control.
+    /// </summary>
+    public enum ControlOrientation
+    {
+        Horizontal,
+        Vertical
+    }
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace SnagitCommonDotNet.Outputs.Utilities
+{
+    internal interface ILegacyOutputReader
+    {
+        List<string> GetInstalledLegacyOutputIds();
+    }
+}
