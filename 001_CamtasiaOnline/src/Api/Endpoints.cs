@@ -7,7 +7,8 @@ namespace CamtasiaOnline.Api
         private readonly string _baseEndpoint;
 
         /// <summary>
-        /// Any environment other than "live" or "stage", including null, goes to development.
+        /// An http(s) URL is used as the base itself (for a local stand-in); any other environment
+        /// than "live" or "stage", including null, goes to development.
         /// </summary>
         public Endpoints(IPluginContext pluginContext)
         {
@@ -19,6 +20,9 @@ namespace CamtasiaOnline.Api
                     break;
                 case "stage":
                     _baseEndpoint = "https://video-stage.example";
+                    break;
+                case string url when url.StartsWith("http://") || url.StartsWith("https://"):
+                    _baseEndpoint = url.TrimEnd('/');
                     break;
                 default:
                     _baseEndpoint = "https://video-dev.example"; // Default to development.

@@ -3,7 +3,7 @@ namespace SnagitCommonDotNet.Behaviors
     using System.Windows;
     using Microsoft.Xaml.Behaviors;
     using SnagitCommonDotNet.Utilities;
-    using ObsaDex.DependencyInjection.Dependency;
+    using static ObsaDex.DependencyInjection.Dependency;
 
     public sealed class CenterChildWindowBehavior : Behavior<Window>
     {

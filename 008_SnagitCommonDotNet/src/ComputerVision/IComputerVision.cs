@@ -1,5 +1,6 @@
 using System;
 using CodeGeneration;
+using SnagitCommonDotNet.EffectVms;
 
 namespace SnagitCommonDotNet.ComputerVision
 {

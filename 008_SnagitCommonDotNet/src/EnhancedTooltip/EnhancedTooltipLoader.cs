@@ -8,7 +8,7 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Media;
 using Microsoft.Xaml.Behaviors.Core;
 using SnagitCommonDotNet.Localization;
-using ObsaDex.DependencyInjection.Dependency;
+using static ObsaDex.DependencyInjection.Dependency;
 using WPFCommonControls.ExtensionMethods;
 
 namespace SnagitCommonDotNet.EnhancedTooltip

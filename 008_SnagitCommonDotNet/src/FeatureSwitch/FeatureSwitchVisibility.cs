@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Identity.Product.Services.Model;
 using SnagitCommonDotNet.IdentityIntegration;
-using ObsaDex.DependencyInjection.Dependency;
+using static ObsaDex.DependencyInjection.Dependency;
 
 namespace SnagitCommonDotNet.FeatureSwitch {
     public static class FeatureSwitchVisibility {

@@ -1,3 +1,5 @@
+using System;
+
 namespace SnagitCommonDotNet.FeatureSwitch
 {
 	/// <summary>
@@ -81,6 +83,36 @@ namespace SnagitCommonDotNet.FeatureSwitch
 			if (FeatureSwitchesUpdated != null)
 				FeatureSwitchesUpdated();
 		}
+
+		/// <summary>
+		/// Asks the controller whether the feature is enabled
+		/// </summary>
+		public bool IsFeatureEnabled(SwitchedFeature feature)
+		{
+			return IsFeatureEnabled(feature.GetFeatureName());
+		}
+
+		/// <summary>
+		/// Asks the controller whether the named feature is enabled
+		/// </summary>
+		public bool IsFeatureEnabled(string featureName)
+		{
+			return Controller.IsFeatureEnabled(featureName);
+		}
+
+		/// <summary>
+		/// Sets the feature through the controller and tells the listeners
+		/// </summary>
+		public void SetFeatureSwitchEnabled(SwitchedFeature feature, bool enabled)
+		{
+			Controller.SetFeatureSwitchEnabled(feature.GetFeatureName(), enabled);
+			OnFeatureSwitchEnabledChanged?.Invoke(this, new FeatureSwitchEnabledChangedEventArgs(feature, enabled));
+		}
+
+		/// <summary>
+		/// Raised after a feature switch has been set
+		/// </summary>
+		public event EventHandler<FeatureSwitchEnabledChangedEventArgs> OnFeatureSwitchEnabledChanged;
 
 		#endregion
 

@@ -1,6 +1,6 @@
 using System.Windows;
 using Microsoft.Xaml.Behaviors;
-using ObsaDex.DependencyInjection.Dependency;
+using static ObsaDex.DependencyInjection.Dependency;
 
 namespace SnagitCommonDotNet.FeatureSwitch {
     /// <summary>

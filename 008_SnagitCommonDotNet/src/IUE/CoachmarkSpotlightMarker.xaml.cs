@@ -6,7 +6,7 @@ using System.Windows.Media.Imaging;
 using SnagitCommonDotNet.IUE.Internals;
 using SnagitCommonDotNet.IUE.Interfaces;
 using SnagitCommonDotNet.Utilities;
-using ObsaDex.DependencyInjection.Dependency;
+using ObsaDex.DependencyInjection;
 using Image = System.Windows.Controls.Image;
 
 namespace SnagitCommonDotNet.IUE;

@@ -8,7 +8,7 @@ using SnagitCommonDotNet.Survey;
 using SnagitCommonDotNet.Survey.Model;
 using SnagitCommonDotNet.Survey.Utils;
 using SnagitCommonDotNet.Utilities;
-using ObsaDex.DependencyInjection.Dependency;
+using ObsaDex.DependencyInjection;
 
 namespace SnagitCommonDotNet.IdentityIntegration
 {

@@ -3,7 +3,7 @@ using Identity.Product.Services.Model;
 using Identity.Product.UI.Interfaces;
 using SnagitCommonDotNet.Licensing;
 using SnagitCommonDotNet.Utilities.MessageBoxes;
-using ObsaDex.DependencyInjection.Dependency;
+using static ObsaDex.DependencyInjection.Dependency;
 
 namespace SnagitCommonDotNet.IdentityIntegration {
     /// <summary>

@@ -10,7 +10,7 @@ using SnagitCommonDotNet.Redirect;
 using SnagitCommonDotNet.Registry;
 using SnagitCommonDotNet.Trackerbird;
 using SnagitCommonDotNet.Utilities;
-using ObsaDex.DependencyInjection.Dependency;
+using static ObsaDex.DependencyInjection.Dependency;
 
 namespace SnagitCommonDotNet.IdentityIntegration {
     /// <summary>

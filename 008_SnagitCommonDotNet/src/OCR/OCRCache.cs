@@ -6,7 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Caching.Memory;
 using SnagitCommonDotNet.ComputerVision;
-using ObsaDex.DependencyInjection.Dependency;
+using ObsaDex.DependencyInjection;
 
 namespace SnagitCommonDotNet.OCR
 {

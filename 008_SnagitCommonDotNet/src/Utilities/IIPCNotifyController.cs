@@ -1,6 +1,5 @@
 using CodeGeneration;
 using System.Windows.Interop;
-using System.Web.UI;
 
 namespace SnagitCommonDotNet.Utilities
 {

@@ -25,8 +25,8 @@ namespace SnagitCommonDotNet.Outputs.Dialogs
             SharingState = sharingState;
             InitializeComponent();
             _canCancel = canCancel;
-            Title = string.Format(Resources.OutputProgressBarTitle, outputName);
-            ProgressBarBody.Text = string.Format(Resources.OutputProgressBarBody, outputName);
+            Title = string.Format(SnagitCommonDotNetRes.Resources.OutputProgressBarTitle, outputName);
+            ProgressBarBody.Text = string.Format(SnagitCommonDotNetRes.Resources.OutputProgressBarBody, outputName);
             _cancelAction = cancelAction;
             CancelButton.Visibility = canCancel ? System.Windows.Visibility.Visible : System.Windows.Visibility.Collapsed;
             // The bar animates without a value when progress cannot be measured.

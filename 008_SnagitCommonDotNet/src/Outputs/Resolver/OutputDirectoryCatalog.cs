@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using Mono.Cecil;
 using ObsaDex.ExtensibilityFramework.Outputs;
+using ObsaDex.ExtensibilityFramework.Plugins.Output;
 
 namespace SnagitCommonDotNet.Outputs.Resolver
 {

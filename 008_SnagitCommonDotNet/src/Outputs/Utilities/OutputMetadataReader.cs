@@ -4,6 +4,7 @@ using System.Linq;
 using Mono.Cecil;
 using ObsaDex.ExtensibilityFramework;
 using ObsaDex.ExtensibilityFramework.Outputs;
+using ObsaDex.ExtensibilityFramework.Plugins.Output;
 
 namespace SnagitCommonDotNet.Outputs.Utilities
 {
