@@ -274,7 +274,7 @@ namespace SnagitCommonDotNet.About
             {
                 switch (licenseData.ActivationType)
                 {
-                    case ActivationType.Software:
+                    case ActivationType.Key:
                         // A hidden software key can still be revealed by opening the dialog with
                         // Ctrl held.
                         if (HideLicenseKey && !IsOpenedWithCtrl) //SA-67861

@@ -69,7 +69,7 @@ namespace SnagitCommonDotNet.EnhancedTooltip
         {
 
             // Any display state other than these two leaves the height and media flag untouched.
-            if ((EnhancedToolTipsDisplayState)Registry.RegistryConfig.GetValue(Registry.IntItem.EnhancedTooltipsDisplayState) == EnhancedToolTipsDisplayState.MediaAndText)
+            if ((EnhancedToolTipsDisplayState)Registry.RegistryConfig.GetValue(Registry.IntItem.EnhancedTooltipsDisplayState) == EnhancedToolTipsDisplayState.VideoAndText)
             {
                 ShowMediaContent = true;
             }

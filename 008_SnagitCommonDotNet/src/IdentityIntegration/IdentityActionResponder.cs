@@ -144,7 +144,7 @@ namespace SnagitCommonDotNet.IdentityIntegration
             {
                 idtLicenseType = Identity.Product.UI.Impl.LicenseType.Subscription;
             }
-            else if (licenseType == LicenseTypeInterop.Product)
+            else if (licenseType == LicenseTypeInterop.Perpetual)
             {
                 idtLicenseType = Identity.Product.UI.Impl.LicenseType.Product;
             }

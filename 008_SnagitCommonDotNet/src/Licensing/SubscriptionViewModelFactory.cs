@@ -58,7 +58,7 @@ namespace SnagitCommonDotNet.Licensing
 
             if (IsSubscriber(licenseInfo))
             {
-                if (licenseInfo.LicenseType == LicenseTypeInterop.Product)
+                if (licenseInfo.LicenseType == LicenseTypeInterop.Perpetual)
                 {
                     if (licenseInfo.SubscriptionIsAutoRenewing)
                     {
@@ -120,7 +120,7 @@ namespace SnagitCommonDotNet.Licensing
         /// </summary>
         private bool IsSubscriber(SnagitLicenseInfo licenseInfo)
         {
-            if (!string.IsNullOrEmpty(licenseInfo.MaintID) && licenseInfo.LicenseType == LicenseTypeInterop.Product)
+            if (!string.IsNullOrEmpty(licenseInfo.MaintID) && licenseInfo.LicenseType == LicenseTypeInterop.Perpetual)
             {
                 return true;
             }

@@ -74,7 +74,7 @@ namespace SnagitCommonDotNet.OCR
 
             if (isCaptureOcr == false || previewInEditor)
             {
-                _trackerbird.TrackEventUnderGroup(TrackerGroup.GrabText, _imageHelper.DocumentHasSelection() ? TrackerEvent.OcrSelection : TrackerEvent.OcrFullImage);
+                _trackerbird.TrackEventUnderGroup(TrackerGroup.GrabText, _imageHelper.DocumentHasSelection() ? TrackerEvent.EditorOcrSelection : TrackerEvent.EditorOcrWholeImage);
             }
 
             int compositeDPI = _imageHelper.GetActiveDocHorizVertResolution();

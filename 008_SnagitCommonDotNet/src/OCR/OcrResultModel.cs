@@ -88,20 +88,20 @@ namespace SnagitCommonDotNet.OCR
 
 			if (isTable && !plain)
 			{
-				var eventToTrack = isCaptureOcr ? TrackerEvent.CopyOcrTableResultClicked : TrackerEvent.CopyTableImageResultClicked;
+				var eventToTrack = isCaptureOcr ? TrackerEvent.CaptureCopyAllRtfTable : TrackerEvent.EditorCopyAllRtfTable;
 				_tracker.TrackEventUnderGroup(TrackerGroup.GrabText, eventToTrack);
 				return;
 			}
 
 			if (isCaptureOcr)
 			{
-				var eventToTrack = plain ? TrackerEvent.CopyOcrResultPlainTextClicked : TrackerEvent.CopyOcrResultClicked;
+				var eventToTrack = plain ? TrackerEvent.CaptureCopyAllPlain : TrackerEvent.CaptureCopyAllRtf;
 				_tracker.TrackEventUnderGroup(TrackerGroup.GrabText, eventToTrack);
 				return;
 			}
 
 			{
-				var eventToTrack = plain ? TrackerEvent.CopyImageTextResultPlainTextClicked : TrackerEvent.CopyImageTextResultClicked;
+				var eventToTrack = plain ? TrackerEvent.EditorCopyAllPlain : TrackerEvent.EditorCopyAllRtf;
 				_tracker.TrackEventUnderGroup(TrackerGroup.GrabText, eventToTrack);
 			}
 		}
@@ -113,7 +113,7 @@ namespace SnagitCommonDotNet.OCR
 			if (_tracker == null || copyAllPerformed)
 				return;
 
-			var eventToTrack = isCaptureOcr ? TrackerEvent.CloseOcrResultClicked : TrackerEvent.CloseOcrResultTableClicked;
+			var eventToTrack = isCaptureOcr ? TrackerEvent.CaptureCopyAllEarlyExit : TrackerEvent.EditorCopyAllEarlyExit;
 			_tracker.TrackEventUnderGroup(TrackerGroup.GrabText, eventToTrack);
 		}
 

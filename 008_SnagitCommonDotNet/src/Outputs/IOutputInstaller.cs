@@ -1,4 +1,3 @@
-using SnagitCommonDotNet.Software;
 using System;
 using System.Linq;
 

@@ -1,5 +1,3 @@
-using SnagitCommonDotNet.ProtocolManager;
-
 namespace SnagitCommonDotNet.Outputs
 {
     [CodeGeneration.GenerateInterop(controller = CodeGeneration.GenerateWrappers.Controller, returnType = CodeGeneration.StringType.UTF16)]

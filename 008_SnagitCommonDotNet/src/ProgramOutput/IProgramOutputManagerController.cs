@@ -1,5 +1,3 @@
-using SnagitCommonDotNet.Outputs.Model;
-using SnagitCommonDotNet.Outputs.Plugins;
 using System.Security;
 
 namespace SnagitCommonDotNet.ProgramOutput

@@ -25,7 +25,8 @@ namespace SnagitCommonDotNet.ProgramOutput
         private const string ProgramFileName = "ProgramOutputs.xml";
         
         private ObservableCollection<ProgramOutputSettings> _programOutputs;
-        private readonly IProgramOutputManagerController _controller;
+        private IProgramOutputManagerController _controller;
+        private static ProgramOutputManager _instance;
         private readonly IParentWindowWrapper _parentWindowWrapper;
         private readonly ISettingsSerializer<List<ProgramOutputSettings>> _serializer;
 
@@ -34,6 +35,7 @@ namespace SnagitCommonDotNet.ProgramOutput
         /// </summary>
         public ProgramOutputManager(IProgramOutputManagerController controller, IParentWindowWrapper parentWindowWrapper, ISettingsSerializer<List<ProgramOutputSettings>> serializer)
         {
+            _instance = this;
             _controller = controller;
             _parentWindowWrapper = parentWindowWrapper;
             _serializer = serializer;
@@ -41,6 +43,22 @@ namespace SnagitCommonDotNet.ProgramOutput
             // if the file read succeeds; with no saved list an empty collection results.
             CreateDefaultPrograms();
             RemoveMissingProgramEntries();
+        }
+
+        /// <summary>
+        /// The most recently created manager, or null before any exists.
+        /// </summary>
+        public static ProgramOutputManager Instance()
+        {
+            return _instance;
+        }
+
+        /// <summary>
+        /// Replaces the controller the manager asks about programs.
+        /// </summary>
+        public void SetController(IProgramOutputManagerController controller)
+        {
+            _controller = controller;
         }
 
         /// <summary>

@@ -774,7 +774,29 @@ namespace SnagitCommonDotNet.Trackerbird
         MultiSnagxToCamtasiaEditor,
         TRECOpenedInCamtasiaEditor,
         /// <summary>
-        /// Last is 626 and marks the end of the list. New events go on the line above it, so each
+        /// The onboarding tour events follow; OnboardingStartQVLearningCenter is 626.
+        /// </summary>
+        OnboardingStartQVLearningCenter,
+        OnboardingStartESLearningCenter,
+        OnboardingStartVDLearningCenter,
+        OnboardingStartNoneWelcomeWindowEditor,
+        OnboardingStartNoneWelcomeWindowCapture,
+        OnboardingStartQVWelcomeWindowEditor,
+        OnboardingStartQVWelcomeWindowCapture,
+        OnboardingStartESWelcomeWindowEditor,
+        OnboardingStartESWelcomeWindowCapture,
+        OnboardingStartVDWelcomeWindowEditor,
+        OnboardingStartVDWelcomeWindowCapture,
+        OnboardingCompleteQVWelcomeWindow,
+        OnboardingCompleteQVLearningCenter,
+        OnboardingCompleteESWelcomeWindow,
+        OnboardingCompleteESLearningCenter,
+        OnboardingCompleteVDWelcomeWindow,
+        OnboardingCompleteVDLearningCenter,
+        OnboardingExitedTour,
+        OnboardingExitedTourFocus,
+        /// <summary>
+        /// Last is 645 and marks the end of the list. New events go on the line above it, so each
         /// one takes the next number and Last rises by one.
         /// </summary>
         Last,	// Do not change, removal or rearrangement of these events.  Only append to the end of the enum.

@@ -79,5 +79,30 @@ namespace SnagitCommonDotNet.Utilities
 		/// Requests a new capture on args. Is <see langword="string" />.
 		/// </summary>
 		ipcNewStepCapture,
+
+		/// <summary>
+		/// Moves a running coachmark tour on to its next step. Is <see langword="int" /> (the tour).
+		/// </summary>
+		ipcContinueCoachMarkWorkflow,
+
+		/// <summary>
+		/// Ends the coachmark tour. Is <see langword="int" />: 1 when focus was lost during the tour.
+		/// </summary>
+		ipcEndCoachMarkWorkflow,
+
+		/// <summary>
+		/// Tells the other process whether a coachmark tour is running. Is <see langword="int" /> (1 or 0).
+		/// </summary>
+		ipcIsCoachmarkWorkflowActive,
+
+		/// <summary>
+		/// Adds the example image to the editor tray for the enhanced screenshots tour. Is <see langword="string" /> (file path).
+		/// </summary>
+		ipcRegisterCMEnhancedScreenshotsWorkflow,
+
+		/// <summary>
+		/// Adds the example video to the editor tray for the quick video tour. Is <see langword="string" /> (file path).
+		/// </summary>
+		ipcRegisterCMQuickVideoWorkflow,
 	}
 }

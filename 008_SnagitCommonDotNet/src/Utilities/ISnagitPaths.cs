@@ -38,6 +38,11 @@ namespace SnagitCommonDotNet.Utilities
 		string OutputInstallDirectory { get; }
 
 		/// <summary>
+		/// Folder of outputs installed by older versions, each with its Package.xml.
+		/// </summary>
+		string LegacyOutputInstallDirectory { get; }
+
+		/// <summary>
 		/// Default image output path (My Documents\Snagit\Captures).
 		/// </summary>
 		string DefaultOutputsDirectory { get; }

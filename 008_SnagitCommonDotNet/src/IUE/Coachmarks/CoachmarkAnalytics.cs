@@ -139,14 +139,14 @@ namespace SnagitCommonDotNet.IUE.Coachmarks
         {
             // Nothing is recorded for an unselected tour, a finished one, or when the current
             // process is unknown.
-            if (walkthroughMode == OnboardingEnum.None || isWorkflowComplete || currentProcess == SnagitProcess.None)
+            if (walkthroughMode == OnboardingEnum.None || isWorkflowComplete || currentProcess == SnagitProcess.Other)
             {
                 return;
             }
 
-            // The process is recorded as either Editor or None. None means the tour did not start
+            // The process is recorded as either Editor or Other. Other means the tour did not start
             // in the editor.
-            SnagitProcess startedFromProcess = workflowStartedFromEditor ? SnagitProcess.Editor : SnagitProcess.None;
+            SnagitProcess startedFromProcess = workflowStartedFromEditor ? SnagitProcess.Editor : SnagitProcess.Other;
 
             // Leaving because focus was lost gets its own event name. The payload text is the same
             // in both cases.
@@ -175,7 +175,7 @@ namespace SnagitCommonDotNet.IUE.Coachmarks
 
             // When the tour did not start in the editor, the reported step is one higher. A step
             // of 2 is written as 3.
-            if (startedFromProcess == SnagitProcess.None)
+            if (startedFromProcess == SnagitProcess.Other)
             {
                 currentStepNumber++;
             }
