@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Thrift.Protocol;
 using Evernote.ZENTEREX.Error;
-using Evernote.ZENTEREX.Limits;
 using Evernote.ZENTEREX.Type;
 
 namespace Evernote.ZENTEREX.NoteStore

@@ -8,15 +8,6 @@ namespace Evernote.ZENTEREX.NoteStore
 
       public partial class manageNotebookShares_args : Thrift.Protocol.TBase, Thrift.Protocol.TUnionBase
       {
-        /// <summary>
-        /// There is one flag per field. Writing, Equals, hashing and printing all consult these
-        /// flags.
-        /// </summary>
-        public struct Isset {
-          public bool authenticationToken;
-          public bool parameters;
-        }
-        
         public override bool Equals(object that)
         {
           manageNotebookShares_args that_manageNotebookShares_args = that as manageNotebookShares_args;

@@ -9,7 +9,7 @@ using Thrift.Transport;
 
 public partial class NoteStore {
 
-  public partial class Client : TBaseClient, IDisposable, IAsync {
+  public partial class Client : TBaseClient, IDisposable {
     /// <summary>
     /// This is a blocking round trip: one request, then one reply read on the same client. A
     /// server-side failure surfaces as ZENTEREXUserException, ZENTEREXSystemException,

@@ -14,7 +14,6 @@ namespace Evernote.ZENTEREX.NoteStore
 	using System.Threading;
 	using System.Threading.Tasks;
 	using Microsoft.Extensions.Logging;
-	using RestSharp;
 
 
 	/// <summary>
@@ -68,6 +67,9 @@ namespace Evernote.ZENTEREX.NoteStore
 	/// </summary>
 	public partial class NoteStore {
 		public partial class AsyncProcessor : ITAsyncProcessor {
+			private readonly IAsync _iAsync;
+			private readonly ILogger<AsyncProcessor> _logger;
+
 			/// <summary>
 			/// Maps the method name in each incoming message to its handler. Keys are compared
 			/// exactly, including case, and must equal the name each handler writes into its reply

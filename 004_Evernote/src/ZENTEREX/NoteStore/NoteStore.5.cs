@@ -16,7 +16,6 @@ namespace Evernote.ZENTEREX.NoteStore {
   using Microsoft.Extensions.Logging;
   using Microsoft.Extensions.Logging.Abstractions;
   using Evernote.ZENTEREX.UserStore;
-  using Evernote.ZENTEREX.Limits;
   using Evernote.ZENTEREX.Type;
   using Evernote.ZENTEREX.Error;
 

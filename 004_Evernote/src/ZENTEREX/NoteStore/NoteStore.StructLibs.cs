@@ -24,18 +24,6 @@ namespace Evernote.ZENTEREX.NoteStore
 
             public partial class getResourceData_result : TBase, TUnionBase
             {
-                /// <summary>
-                /// One flag per field tracks whether it was assigned. The flag is true only for the
-                /// field that was set, even when its value is null.
-                /// </summary>
-                public struct Isset
-                {
-                    public bool success;
-                    public bool userException;
-                    public bool systemException;
-                    public bool notFoundException;
-                }
-
                 public override int GetHashCode() {
                   unchecked {
                     // The hash starts from 157, and each present field multiplies the running

@@ -15,7 +15,6 @@ using Thrift.Transport.Server;
 
 using Evernote.ZENTEREX;
 using Evernote.ZENTEREX.Error;
-using Evernote.ZENTEREX.Limits;
 using Evernote.ZENTEREX.NoteStore;
 using Evernote.ZENTEREX.Type;
 

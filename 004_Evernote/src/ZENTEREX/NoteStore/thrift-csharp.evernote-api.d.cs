@@ -1,3 +1,5 @@
+using Thrift.Protocol;
+
 namespace Evernote.ZENTEREX.NoteStore {
 	public partial class NoteStore {
 		public partial class InternalStructs {

@@ -7,7 +7,6 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using Thrift;
 using Thrift.Collections;
-using Thrift.Extensions;
 using Thrift.Processor;
 using Thrift.Protocol;
 using Thrift.Protocol.Entities;

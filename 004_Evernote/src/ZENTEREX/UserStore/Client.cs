@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using Thrift;
 using Thrift.Collections;
-using Thrift.Extensions;
 using Thrift.Processor;
 using Thrift.Protocol;
 using Thrift.Protocol.Entities;
@@ -19,7 +18,7 @@ namespace Evernote.ZENTEREX.UserStore
 {
 public partial class UserStore
 {
-public partial class Client : TBaseClient, IDisposable, UserStore.IAsync
+public partial class Client : TBaseClient, IDisposable
 {
   /// <summary>
   /// Reads the reply to a listBusinessInvitations call sent earlier on the same protocol pair. A
