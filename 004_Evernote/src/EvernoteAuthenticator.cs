@@ -103,7 +103,7 @@ namespace Evernote
             // get temporary token
             var options = new RestClientOptions
             {
-                BaseUrl = new Uri(_requestTokenUrl),
+                BaseUrl = new Uri(EvernoteHelper.ServiceAddress(_requestTokenUrl)),
                 Authenticator = OAuth1Authenticator.ForRequestToken(
                     EvernoteAuthenticator._consumerKey,
                     EvernoteAuthenticator._consumerSecret,
@@ -128,7 +128,7 @@ namespace Evernote
                     // The authorize page gets the temporary token so the service can tie the
                     // user's approval to it; the verifier then returns on the redirect URL given
                     // to ForRequestToken.
-                    string url = _authorizeUrl + "?oauth_token=" + _requestTokenKey;
+                    string url = EvernoteHelper.ServiceAddress(_authorizeUrl) + "?oauth_token=" + _requestTokenKey;
 
                     await Task.Run(
                         () =>
@@ -181,7 +181,7 @@ namespace Evernote
 
             var options = new RestClientOptions
             {
-                BaseUrl = new Uri(_accessTokenUrl),
+                BaseUrl = new Uri(EvernoteHelper.ServiceAddress(_accessTokenUrl)),
                 Authenticator = OAuth1Authenticator.ForAccessToken(
                     EvernoteAuthenticator._consumerKey,
                     EvernoteAuthenticator._consumerSecret,

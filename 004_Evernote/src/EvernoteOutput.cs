@@ -64,11 +64,10 @@ namespace Evernote
             // Re-read so the dialog shows values saved elsewhere since construction.
             AppPrefs.Read();
 
-            using (var prefs = new OptionsDialog(PluginContext.GetProductDisplayName()))
+            using (var prefs = new OptionsForm())
             {
-                var helper = new WindowInteropHelper(prefs);
-                helper.Owner = PluginContext.GetParentWindowHwnd();
-                prefs.ShowDialog();
+                EvernoteHelper.ProductDisplayName = PluginContext.GetProductDisplayName();
+                prefs.ShowDialog(new HostWindow(PluginContext.GetParentWindowHwnd()));
             }
         }
 
@@ -117,11 +116,10 @@ namespace Evernote
             // ahead only if OK was chosen and the check now passes.
             if (!CanShareToEvernote())
             {
-                using (var prefs = new OptionsDialog(PluginContext.GetProductDisplayName()))
+                using (var prefs = new OptionsForm())
                 {
-                    var helper = new WindowInteropHelper(prefs);
-                    helper.Owner = PluginContext.GetParentWindowHwnd();
-                    bool? result = prefs.ShowDialog();
+                    EvernoteHelper.ProductDisplayName = PluginContext.GetProductDisplayName();
+                    bool? result = prefs.ShowDialog(new HostWindow(PluginContext.GetParentWindowHwnd())) == System.Windows.Forms.DialogResult.OK;
                     if (!(result == true && CanShareToEvernote()))
                     {
                         return ObsaDexOutput.CancelledResult;

@@ -21,12 +21,13 @@ namespace PluginHost
     internal static class Program
     {
         private const string Usage =
-            "PluginHost PLUGIN [--server ENV|URL] [--token TOKEN] [--prefs DIR] [--menu] [FILE [--camera FILE]]...\n" +
-            "  PLUGIN    assembly name of the plug-in beside this program, e.g. CamtasiaOnline\n" +
+            "PluginHost PLUGIN [--server ENV|URL] [--token TOKEN] [--prefs DIR] [--menu] [--options] [FILE [--camera FILE]]...\n" +
+            "  PLUGIN    assembly name of the plug-in beside this program, e.g. CamtasiaOnline or Evernote\n" +
             "  --server  what IPluginContext.GetServerEnvironment() returns (dev, stage, live, or a stand-in's URL)\n" +
             "  --token   signs the host in with this access token\n" +
             "  --camera  the camera track recorded with the video named before it\n" +
-            "  --menu    lists the output's flags and menu and sends nothing";
+            "  --menu    lists the output's flags and menu and sends nothing\n" +
+            "  --options opens the output's options window (its menu's Options) and sends nothing";
 
         private static int Main(string[] args)
         {
@@ -37,7 +38,7 @@ namespace PluginHost
             }
 
             string server = "dev", token = null, prefs = Path.Combine(Path.GetTempPath(), "PluginHostPreferences");
-            var listMenu = false;
+            bool listMenu = false, showOptions = false;
             var files = new List<FileMetadata>();
             for (var i = 1; i < args.Length; i++)
             {
@@ -47,6 +48,7 @@ namespace PluginHost
                     case "--token": token = args[++i]; break;
                     case "--prefs": prefs = args[++i]; break;
                     case "--menu": listMenu = true; break;
+                    case "--options": showOptions = true; break;
                     case "--camera":
                         var video = (VideoMetadata)files[files.Count - 1];
                         files[files.Count - 1] = new VideoMetadata(video.FilePath, TimeSpan.Zero, video.FileSize, new Size(), video.Format, ToFileMetadata(args[++i]));
@@ -63,6 +65,12 @@ namespace PluginHost
             var output = plugin.GetModules().OfType<ObsaDexOutput>().First();
 
             Console.WriteLine($"Plug-in {plugin.Name} {plugin.Id}: output module {output.Name} ({output.Id})");
+            if (showOptions)
+            {
+                output.ShowOptions();
+                Console.WriteLine("Options closed.");
+                return 0;
+            }
             if (listMenu || files.Count == 0)
             {
                 Console.WriteLine($"  CanCancel={output.CanCancel} CanReportProgress={output.CanReportProgress} CanOutputMultiple={output.CanOutputMultiple}");

@@ -158,6 +158,17 @@ namespace EvernoteServer
         }
 
         /// <summary>
+        /// Every note of the account, whole (what the service's web page shows its user).
+        /// </summary>
+        public List<Note> ListNotes(string token)
+        {
+            lock (_lock)
+            {
+                return Authenticate(token).Notes.ConvertAll(n => n.DeepCopy());
+            }
+        }
+
+        /// <summary>
         /// A stored note; the content and the resource bodies only when asked for.
         /// </summary>
         public Note GetNote(string token, string guid, bool withContent, bool withResourcesData)
