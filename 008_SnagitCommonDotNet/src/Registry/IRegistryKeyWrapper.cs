@@ -15,6 +15,11 @@ namespace SnagitCommonDotNet.Registry
         void SetValue(RegistryHive hive, RegistryView view, string path, string name, object value, RegistryValueKind kind);
         bool KeyExists(RegistryHive hive, RegistryView view, string path);
         string[] GetSubKeyNames(RegistryHive hive, RegistryView view, string path);
+        string[] GetValueNames(RegistryHive hive, RegistryView view, string path);
         void CreateKey(RegistryHive hive, RegistryView view, string path);
+        /// <summary>
+        /// Deletes the key with all it holds; a missing key is no error.
+        /// </summary>
+        void DeleteKey(RegistryHive hive, RegistryView view, string path);
     }
 }
