@@ -14,7 +14,7 @@ namespace SnagitCommonDotNet.Outputs.Contexts
     /// Supplies add-ons with the OAuth client credentials, token endpoint and token accessors of
     /// the host's own identity service, so add-ons reuse the host sign-in.
     /// </summary>
-    public class PluginSignInContext : ISignInContext<OAuthAuthenticationInfo>, IPluginSignInContext
+    public class PluginSignInContext : ISignInContext<OAuthAuthenticationInfo>, IPluginSignInContext, ISignInContextInterop
     {
         public event EventHandler<EventArgs> UserSignedIn;
         public event EventHandler UserSignedOut;
