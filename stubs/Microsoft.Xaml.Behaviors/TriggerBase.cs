@@ -3,21 +3,19 @@
 using System;
 using System.Windows;
 using System.Windows.Markup;
-using System.Windows.Media.Animation;
 
 namespace Microsoft.Xaml.Behaviors
 {
     [ContentProperty("Actions")]
-    public abstract class TriggerBase : Animatable, IAttachedObject
+    public abstract class TriggerBase : AttachedObject
     {
         private static readonly DependencyPropertyKey ActionsPropertyKey =
             DependencyProperty.RegisterReadOnly("Actions", typeof(TriggerActionCollection), typeof(TriggerBase), new PropertyMetadata(null));
 
         public static readonly DependencyProperty ActionsProperty = ActionsPropertyKey.DependencyProperty;
 
-        private DependencyObject _associatedObject;
-
         internal TriggerBase()
+            : base(typeof(DependencyObject))
         {
             // Held as a property value, so the collection and its actions inherit this trigger's context.
             SetValue(ActionsPropertyKey, new TriggerActionCollection());
@@ -25,11 +23,6 @@ namespace Microsoft.Xaml.Behaviors
 
         /// <summary>The actions invoked, in order, each time the trigger fires.</summary>
         public TriggerActionCollection Actions => (TriggerActionCollection)GetValue(ActionsProperty);
-
-        /// <summary>The element this trigger is attached to, or null while detached.</summary>
-        protected DependencyObject AssociatedObject => _associatedObject;
-
-        DependencyObject IAttachedObject.AssociatedObject => _associatedObject;
 
         /// <summary>Invokes every action with <paramref name="parameter"/>.</summary>
         protected void InvokeActions(object parameter)
@@ -40,50 +33,14 @@ namespace Microsoft.Xaml.Behaviors
             }
         }
 
-        public void Attach(DependencyObject dependencyObject)
+        internal override void AttachParts(DependencyObject dependencyObject)
         {
-            if (ReferenceEquals(dependencyObject, _associatedObject))
-            {
-                return;
-            }
-
-            if (_associatedObject != null)
-            {
-                throw new InvalidOperationException("The trigger is already attached to another element.");
-            }
-
-            WritePreamble();
-            _associatedObject = dependencyObject;
-            WritePostscript();
             Actions.Attach(dependencyObject);
-            OnAttached();
         }
 
-        public void Detach()
+        internal override void DetachParts()
         {
-            if (_associatedObject == null)
-            {
-                return;
-            }
-
-            OnDetaching();
             Actions.Detach();
-            WritePreamble();
-            _associatedObject = null;
-            WritePostscript();
-        }
-
-        protected virtual void OnAttached()
-        {
-        }
-
-        protected virtual void OnDetaching()
-        {
-        }
-
-        protected override Freezable CreateInstanceCore()
-        {
-            return (Freezable)Activator.CreateInstance(GetType());
         }
     }
 }
