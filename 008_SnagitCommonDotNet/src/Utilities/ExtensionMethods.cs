@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
+using ObsaDex.Win32;
 
 namespace SnagitCommonDotNet.Utilities
 {
@@ -13,9 +13,6 @@ namespace SnagitCommonDotNet.Utilities
     /// </summary>
     public static class ExtensionMethods
     {
-        private const int GWL_STYLE = -16;
-        private const int WS_MAXIMIZEBOX = 0x10000;
-
         /// <summary>
         /// Shows the window modally, owned by a native window handle.
         /// </summary>
@@ -91,14 +88,8 @@ namespace SnagitCommonDotNet.Utilities
                 return;
             }
 
-            int style = GetWindowLong(handle, GWL_STYLE);
-            SetWindowLong(handle, GWL_STYLE, style & ~WS_MAXIMIZEBOX);
+            int style = User32.GetWindowLong(handle, WindowLongIndex.GWL_STYLE);
+            User32.SetWindowLong(handle, WindowLongIndex.GWL_STYLE, style & ~(int)WindowsStyles.MaximizeBox);
         }
-
-        [DllImport("user32.dll")]
-        private static extern int GetWindowLong(IntPtr hWnd, int nIndex);
-
-        [DllImport("user32.dll")]
-        private static extern int SetWindowLong(IntPtr hWnd, int nIndex, int dwNewLong);
     }
 }
