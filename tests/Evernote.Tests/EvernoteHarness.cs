@@ -37,11 +37,7 @@ namespace Evernote.Tests
             Folder = Path.Combine(Path.GetTempPath(), "evernote-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
 
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            Server.Start(port);
+            Server.Start(FreePort());
             OAuth = new OAuthService(Server, "YOUR_CONSUMER_KEY", "YOUR_CONSUMER_SECRET");
 
             var here = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
@@ -56,6 +52,18 @@ namespace Evernote.Tests
             {
                 Environment.SetEnvironmentVariable("PATH", here + Path.PathSeparator + path);
             }
+        }
+
+        /// <summary>
+        /// A loopback port that nothing listens on.
+        /// </summary>
+        public static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
         }
 
         public NoteServer Server { get; } = new NoteServer();
