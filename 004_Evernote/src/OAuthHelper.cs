@@ -126,6 +126,10 @@ namespace Evernote
 						}));
 					}
 				}
+				else
+				{
+					browserDialog.DialogResult = DialogResult.Cancel;
+				}
 			}
 		}
 
