@@ -124,6 +124,7 @@ namespace Evernote
 				// Choosing the desktop client clears the stored server credentials.
 				EvernoteHelper.SetUserInfo(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
 				EvernoteHelper.SetNotebook(_notebookName, true);
+				_loginErrorLabel.Visible = false;
 			}
 
 			if (!_loginErrorLabel.Visible)
@@ -161,6 +162,7 @@ namespace Evernote
 				if (_sendToClientRadioButton.Checked || !string.IsNullOrEmpty(_authToken))
 				{
 					AddLoadingLabelToNotebookComboBox();
+					_credsChanged = false;
 					_backgroundWorker.RunWorkerAsync();
 				}
 				else
@@ -220,6 +222,10 @@ namespace Evernote
 			if ((_notebookComboBox.Items.Count == 1) && (_notebookComboBox.Items[0].ToString() == _loadingLabel))
 			{
 				ClearNotebookComboBox();
+			}
+			if (_credsChanged)
+			{
+				BeginNotebookRefresh();
 			}
 			_credsChanged = false;
 		}

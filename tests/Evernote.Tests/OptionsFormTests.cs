@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -71,6 +72,26 @@ namespace Evernote.Tests
 
             AppPrefs.Read();
             Assert.False(AppPrefs.PromptTitleMessage);
+        }
+
+        [Fact]
+        public void OkForTheDesktopAppClosesEvenWhenItsNotebooksCouldNotBeListed()
+        {
+            // The desktop app is there, but its program cannot be started, so listing its notebooks fails.
+            AppPrefs.ClientPath = Path.Combine(_harness.Folder, "client");
+            File.WriteAllText(AppPrefs.ClientPath, string.Empty);
+            AppPrefs.SendToClient = true;
+            AppPrefs.Write();
+
+            using (var form = new OptionsForm())
+            {
+                form.Show();
+                WaitFor(() => Find<Label>(form, "_loginErrorLabel").Visible);
+                Assert.True(Find<RadioButton>(form, "_sendToClientRadioButton").Checked);
+
+                Find<Button>(form, "_okButton").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
         }
 
         private static T Find<T>(Form form, string name)
