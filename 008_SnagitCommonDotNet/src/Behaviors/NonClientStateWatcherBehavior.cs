@@ -46,13 +46,19 @@ namespace SnagitCommonDotNet.Behaviors
         protected override void OnAttached()
         {
             // The window handle only exists once the window is loaded, so the message hook is
-            // added then rather than at attach time.
+            // added then, or at attach time when the window is already loaded.
             AssociatedObject.Loaded += OnAssociatedObjectLoaded;
             AssociatedObject.StateChanged += OnAssociatedObjectStateChanged;
+            if (AssociatedObject.IsLoaded)
+            {
+                OnAssociatedObjectLoaded(AssociatedObject, null);
+            }
         }
 
         protected override void OnDetaching()
         {
+            var hwndSource = HwndSource.FromHwnd(new WindowInteropHelper(AssociatedObject).Handle);
+            hwndSource?.RemoveHook(WndProc);
             AssociatedObject.Loaded -= OnAssociatedObjectLoaded;
             AssociatedObject.StateChanged -= OnAssociatedObjectStateChanged;
         }
@@ -60,8 +66,8 @@ namespace SnagitCommonDotNet.Behaviors
         private void OnAssociatedObjectLoaded(object sender, RoutedEventArgs e)
         {
             var hwndSource = HwndSource.FromHwnd(new WindowInteropHelper(AssociatedObject).Handle);
-            // The hook is never removed in OnDetaching, so messages may keep reaching WndProc
-            // after the behavior detaches.
+            // The hook is removed in OnDetaching, so messages stop reaching WndProc
+            // once the behavior detaches.
             hwndSource?.AddHook(WndProc);
         }
 
