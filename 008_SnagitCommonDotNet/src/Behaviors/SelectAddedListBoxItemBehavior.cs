@@ -24,12 +24,18 @@ namespace SnagitCommonDotNet.Behaviors
             _itemsSourceDescriptor = DependencyPropertyDescriptor.FromProperty(ItemsControl.ItemsSourceProperty,
                 typeof(ListBox));
             _itemsSourceDescriptor.AddValueChanged(AssociatedObject, OnSourcePropertyChanged);
+            OnSourcePropertyChanged(AssociatedObject, EventArgs.Empty);
         }
 
         protected override void OnDetaching()
         {
             base.OnDetaching();
             _itemsSourceDescriptor.RemoveValueChanged(AssociatedObject, OnSourcePropertyChanged);
+            if (_collection != null)
+            {
+                _collection.CollectionChanged -= collection_CollectionChanged;
+                _collection = null;
+            }
         }
 
         private void OnSourcePropertyChanged(object sender, EventArgs eventArgs)
