@@ -278,6 +278,7 @@ namespace SnagitCommonDotNet.Controls
          // state.
          if (_rootElement != null)
          {
+            StateChanged -= OnStateChanged;
             StateChanged += OnStateChanged;
          }
          else
@@ -290,13 +291,23 @@ namespace SnagitCommonDotNet.Controls
          UpdateResizeThumbs();
 
          // ResizeMode has no change callback here, so a descriptor listener rebuilds buttons and
-         // thumbs; each template application registers another listener.
-         DependencyPropertyDescriptor.FromProperty(ResizeModeProperty, typeof(Window))?.AddValueChanged(this, (sender, e) =>
-         {
-            UpdateMaximizedState();
-            UpdateMinimizeMaximizeButtons();
-            UpdateResizeThumbs();
-         });
+         // thumbs; a single listener is kept across template applications.
+         var resizeModeDescriptor = DependencyPropertyDescriptor.FromProperty(ResizeModeProperty, typeof(Window));
+         resizeModeDescriptor?.RemoveValueChanged(this, OnResizeModeChanged);
+         resizeModeDescriptor?.AddValueChanged(this, OnResizeModeChanged);
+      }
+
+      private void OnResizeModeChanged(object sender, EventArgs e)
+      {
+         UpdateMaximizedState();
+         UpdateMinimizeMaximizeButtons();
+         UpdateResizeThumbs();
+      }
+
+      protected override void OnClosed(EventArgs e)
+      {
+         DependencyPropertyDescriptor.FromProperty(ResizeModeProperty, typeof(Window))?.RemoveValueChanged(this, OnResizeModeChanged);
+         base.OnClosed(e);
       }
 
       private void OnStateChanged(object sender, EventArgs e)
