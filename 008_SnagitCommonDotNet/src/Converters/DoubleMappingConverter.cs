@@ -109,9 +109,28 @@ namespace SnagitCommonDotNet.Converters
                 return value;
             }
 
-            // Maps back over the full ranges only; the intermediate values are not used here.
-            double proportion = (output - this.OutputMin) / (this.OutputMax - this.OutputMin);
-            return this.InputMin + proportion * (this.InputMax - this.InputMin);
+            double inputMin = this.InputMin;
+            double inputMax = this.InputMax;
+            double outputMin = this.OutputMin;
+            double outputMax = this.OutputMax;
+
+            // Maps back piecewise about the intermediate values when both are set, as in Convert.
+            if (this.InputIntermediate != null && this.OutputIntermediate != null)
+            {
+                if (output < this.OutputIntermediate)
+                {
+                    inputMax = this.InputIntermediate.Value;
+                    outputMax = this.OutputIntermediate.Value;
+                }
+                else
+                {
+                    inputMin = this.InputIntermediate.Value;
+                    outputMin = this.OutputIntermediate.Value;
+                }
+            }
+
+            double proportion = (output - outputMin) / (outputMax - outputMin);
+            return inputMin + proportion * (inputMax - inputMin);
         }
     }
 }
