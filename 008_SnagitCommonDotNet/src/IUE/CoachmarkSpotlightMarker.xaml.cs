@@ -18,6 +18,7 @@ public partial class CoachmarkSpotlightMarker : UserControl
     private ISpotlightVm _spotlightVm;
     private Window       _cachedImagePlacementTarget;
     private BitmapSource _cachedPlacementTargetImage;
+    private DPI          _cachedPlacementTargetDpi;
 
     #endregion
 
@@ -232,7 +233,7 @@ public partial class CoachmarkSpotlightMarker : UserControl
         // image can be reused and read from other threads.
         if (coachMarkTarget is Window targetWindow)
         {
-            if (ReferenceEquals(_cachedImagePlacementTarget, targetWindow) && _cachedPlacementTargetImage != null)
+            if (ReferenceEquals(_cachedImagePlacementTarget, targetWindow) && _cachedPlacementTargetImage != null && _cachedPlacementTargetDpi.X == dpi.X && _cachedPlacementTargetDpi.Y == dpi.Y)
             {
                 placementTargetImage = _cachedPlacementTargetImage;
             }
@@ -248,6 +249,7 @@ public partial class CoachmarkSpotlightMarker : UserControl
 
                     _cachedImagePlacementTarget = targetWindow;
                     _cachedPlacementTargetImage = placementTargetImage;
+                    _cachedPlacementTargetDpi   = dpi;
                 }
             }
         }
