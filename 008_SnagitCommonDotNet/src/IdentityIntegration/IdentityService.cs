@@ -383,7 +383,11 @@ namespace SnagitCommonDotNet.IdentityIntegration
 
         public void CloseIdentityWindow()
         {
-            ((IWindow)_accountController.GetIdentityWindow()).ModalResult = Outcome.Success;
+            var identityWindow = (IWindow)_accountController?.GetIdentityWindow();
+            if (identityWindow != null)
+            {
+                identityWindow.ModalResult = Outcome.Success;
+            }
             _accountController?.GetIdentityWindow()?.Shutdown();
         }
         #endregion
