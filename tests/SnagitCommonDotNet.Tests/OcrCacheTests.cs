@@ -56,7 +56,7 @@ namespace SnagitCommonDotNet.Tests
         }
 
         [Fact]
-        public void AFullCacheKeepsEightFilesAndRefusesTheNinth()
+        public void AFullCacheEvictsTheLowestPriorityFileForTheNinth()
         {
             var cache = new OcrCache();
             for (var i = 0; i < 8; i++)
@@ -64,8 +64,9 @@ namespace SnagitCommonDotNet.Tests
 
             cache.SetCache("ninth", Blocks(150));
 
-            // Each file counts one against the limit of eight: the ninth is not kept, the files held stay.
-            Assert.False(cache.IsAvailable("ninth"));
+            // Each file counts one against the limit of eight: the ninth is kept and the file with the fewest blocks goes.
+            Assert.True(cache.IsAvailable("ninth"));
+            Assert.False(cache.IsAvailable("file0"));
             Assert.True(cache.IsAvailable("file7"));
         }
 

@@ -32,9 +32,16 @@ namespace SnagitCommonDotNet.OCR
         /// </summary>
         public List<OcrTextMetadata> GetCache(string filePath)
         {
-            if (!string.IsNullOrEmpty(filePath) && IsInFlight(filePath))
+            if (!string.IsNullOrEmpty(filePath) && _inFlight.TryGetValue(filePath, out ManualResetEventSlim inFlight) && inFlight != null)
             {
-                _inFlight[filePath].Wait();
+                try
+                {
+                    inFlight.Wait();
+                }
+                catch (ObjectDisposedException)
+                {
+                    // The event is set before it is disposed, so the run has already finished.
+                }
             }
 
             object incompleteList;
@@ -181,9 +188,14 @@ namespace SnagitCommonDotNet.OCR
                 return;
             }
 
-            // Each entry counts 1 against the limit of 8, so when the cache exceeds its size
-            // limit, compaction runs and lower-priority entries are evicted first; sliding expiry
+            // Each entry counts 1 against the limit of 8, so when the cache is full, compaction
+            // runs first and lower-priority entries are evicted first; sliding expiry
             // drops entries unused for an hour.
+            if (_cache.Count >= CacheSizeLimit)
+            {
+                _cache.Compact(1.0 / CacheSizeLimit);
+            }
+
             _cache.Set(filePath,
                        item,
                        new MemoryCacheEntryOptions()
