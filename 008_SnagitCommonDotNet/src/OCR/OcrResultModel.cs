@@ -168,9 +168,9 @@ namespace SnagitCommonDotNet.OCR
 			{
 				using (MemoryStream ms = new MemoryStream())
 				{
-					// The writer uses UTF-16 with a byte order mark, so the RTF is written as
-					// Unicode.
-					using (StreamWriter writer = new StreamWriter(ms, System.Text.Encoding.Unicode))
+					// The writer uses ASCII with no byte order mark, as the RTF reader expects
+					// single-byte text.
+					using (StreamWriter writer = new StreamWriter(ms, System.Text.Encoding.ASCII))
 					{
 						writer.Write(rtf);
 						writer.Flush();
