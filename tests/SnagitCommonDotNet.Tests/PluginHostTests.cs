@@ -90,6 +90,8 @@ namespace SnagitCommonDotNet.Tests
         public void CatalogOverAFolderWithoutAPluginOffersNothing()
         {
             var folder = MakeOutputFolder(null);
+            // A native (non-.NET) dll beside them holds no plug-in either.
+            File.WriteAllBytes(Path.Combine(folder, "native.dll"), new byte[] { 0x7F, 0x45, 0x4C, 0x46, 2, 1, 1, 0 });
 
             using (var catalog = new OutputDirectoryCatalog(folder))
             {

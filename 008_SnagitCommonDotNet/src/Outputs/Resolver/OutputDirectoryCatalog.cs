@@ -93,11 +93,18 @@ namespace SnagitCommonDotNet.Outputs.Resolver
 
         private static bool DllContainsPlugin(string dllFilePath)
         {
-            // ReadAssembly throws on a non-.NET file. Here that is not caught, unlike the MEF
-            // loading in the constructor.
-            var types = AssemblyDefinition.ReadAssembly(dllFilePath)
-                ?.MainModule
-                ?.GetTypes();
+            // ReadAssembly throws on a non-.NET file. Such a file holds no plugin.
+            IEnumerable<TypeDefinition> types;
+            try
+            {
+                types = AssemblyDefinition.ReadAssembly(dllFilePath)
+                    ?.MainModule
+                    ?.GetTypes();
+            }
+            catch (BadImageFormatException)
+            {
+                return false;
+            }
 
             if (types != null)
                 return types.Any(type => type?.BaseType?.Name == typeof(ObsaDexOutput).Name);
