@@ -89,19 +89,21 @@ namespace SnagitCommonDotNet.Outputs.Utilities
 			// is found (i.e. the one which extends ObsaDexOutput).
 			foreach (var file in _dlls)
 			{
-				var assemblyDefinition = AssemblyDefinition.ReadAssembly(file);
-				var types = assemblyDefinition?.MainModule?.GetTypes();
-
-				if (types == null)
-					continue;
-
-				foreach (var type in types)
+				using (var assemblyDefinition = AssemblyDefinition.ReadAssembly(file))
 				{
-					var baseTypeName = type?.BaseType?.Name;
-					// Compares only the simple base type name, not its namespace, and only the
-					// direct base class. An indirect subclass is not matched.
-					if (baseTypeName == typeof(ObsaDexOutput).Name)
-						return file;
+					var types = assemblyDefinition?.MainModule?.GetTypes();
+
+					if (types == null)
+						continue;
+
+					foreach (var type in types)
+					{
+						var baseTypeName = type?.BaseType?.Name;
+						// Compares only the simple base type name, not its namespace, and only the
+						// direct base class. An indirect subclass is not matched.
+						if (baseTypeName == typeof(ObsaDexOutput).Name)
+							return file;
+					}
 				}
 			}
 			// we couldn't find the path to the main output dll
@@ -114,27 +116,28 @@ namespace SnagitCommonDotNet.Outputs.Utilities
 		/// </summary>
 		private static string GetAttributeConstructorParameterIfExists(string filePath, Type attributeType, int parameterConstructorIdx)
 		{
-			var assemblyDefinition = AssemblyDefinition.ReadAssembly(filePath);
-
-			var types = assemblyDefinition?.MainModule?.GetTypes();
-			if (types == null)
-				return string.Empty; // can't read types
-
-			foreach (var type in types)
+			using (var assemblyDefinition = AssemblyDefinition.ReadAssembly(filePath))
 			{
-				foreach (var attribute in type.CustomAttributes)
+				var types = assemblyDefinition?.MainModule?.GetTypes();
+				if (types == null)
+					return string.Empty; // can't read types
+
+				foreach (var type in types)
 				{
-					var typeName = attribute?.AttributeType?.FullName;
-					if (typeName == attributeType.FullName)
+					foreach (var attribute in type.CustomAttributes)
 					{
-						try
+						var typeName = attribute?.AttributeType?.FullName;
+						if (typeName == attributeType.FullName)
 						{
-							var argument = attribute.ConstructorArguments[parameterConstructorIdx];
-							return (string) argument.Value;
-						}
-						catch (ArgumentOutOfRangeException)
-						{
-							return string.Empty; // no constructor arguments
+							try
+							{
+								var argument = attribute.ConstructorArguments[parameterConstructorIdx];
+								return (string) argument.Value;
+							}
+							catch (ArgumentOutOfRangeException)
+							{
+								return string.Empty; // no constructor arguments
+							}
 						}
 					}
 				}
