@@ -72,5 +72,18 @@ namespace SnagitCommonDotNet.Tests
             Assert.Empty(manager.ProgramOutputs);
             Assert.Empty(serializer.Files["ProgramOutputs.xml"]);
         }
+
+        [Fact]
+        public void FirstRunWithNoSavedListOffersTheInstalledDefaults()
+        {
+            var serializer = new FakeSerializer();
+            var controller = new FakeProgramController();
+            controller.Installed.UnionWith(new[] { "mspaint.exe", "wmplayer.exe" });
+
+            var manager = new ProgramOutputManager(controller, null, serializer);
+
+            Assert.Equal(new[] { "mspaint.exe", "wmplayer.exe" }, manager.ProgramOutputs.Select(p => p.Executable));
+            Assert.Equal(new[] { "mspaint.exe", "wmplayer.exe" }, serializer.Files["ProgramOutputs.xml"].Select(p => p.Executable));
+        }
     }
 }

@@ -40,7 +40,7 @@ namespace SnagitCommonDotNet.ProgramOutput
             _parentWindowWrapper = parentWindowWrapper;
             _serializer = serializer;
             // Defaults are built first, but the load in RemoveMissingProgramEntries replaces them
-            // if the file read succeeds; with no saved list an empty collection results.
+            // if the file read succeeds; with no saved list the defaults are kept.
             CreateDefaultPrograms();
             RemoveMissingProgramEntries();
         }
@@ -166,11 +166,11 @@ namespace SnagitCommonDotNet.ProgramOutput
         {
             var loadAction = new Action(() =>
             {
-                // A null result, such as a missing file, becomes an empty list.
+                // A null result, such as a missing file, keeps the current list.
                 var list = _serializer.MigrateAndDeserialize(ProgramFileName);
                 ProgramOutputs = list != null
                               ? new ObservableCollection<ProgramOutputSettings>(list)
-                              : new ObservableCollection<ProgramOutputSettings>();
+                              : ProgramOutputs ?? new ObservableCollection<ProgramOutputSettings>();
             });
 
             // Loads wait up to five seconds; on timeout the load is skipped and the current list
