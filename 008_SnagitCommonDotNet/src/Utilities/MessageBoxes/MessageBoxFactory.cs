@@ -789,8 +789,8 @@ namespace SnagitCommonDotNet.Utilities.MessageBoxes
                     break;
                 case ContextualMessageBoxType.DeleteThemeConfirmation:
                     messageBox = new CustomMessageBox(string.Format(Resources.ToolThemeDeleteConfirmationMsg, data.First()), Resources.DeleteFileDialogTitle);
-                    messageBox.AddButton(Resources.DeleteFileDialogYes, YesId, true);
-                    messageBox.AddButton(Resources.DeleteFileDialogNo, NoId, false, true);
+                    messageBox.AddButton(Resources.DeleteFileDialogYes, YesId);
+                    messageBox.AddButton(Resources.DeleteFileDialogNo, NoId, true, true);
                 break;
                 case ContextualMessageBoxType.ThemeFontCopyrightCheck:
                     messageBox = new CustomMessageBox(string.Format(Resources.ThemeFontsCopyrightWarningMessage, data.First()), Resources.ThemeFontsCopyrightWarningTitle, null, CustomMessageBoxIconType.Information);
