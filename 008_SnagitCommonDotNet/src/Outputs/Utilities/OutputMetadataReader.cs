@@ -89,7 +89,7 @@ namespace SnagitCommonDotNet.Outputs.Utilities
 			// is found (i.e. the one which extends ObsaDexOutput).
 			foreach (var file in _dlls)
 			{
-				using (var assemblyDefinition = AssemblyDefinition.ReadAssembly(file))
+				using (var assemblyDefinition = ReadAssemblyOrNull(file))
 				{
 					var types = assemblyDefinition?.MainModule?.GetTypes();
 
@@ -116,7 +116,7 @@ namespace SnagitCommonDotNet.Outputs.Utilities
 		/// </summary>
 		private static string GetAttributeConstructorParameterIfExists(string filePath, Type attributeType, int parameterConstructorIdx)
 		{
-			using (var assemblyDefinition = AssemblyDefinition.ReadAssembly(filePath))
+			using (var assemblyDefinition = ReadAssemblyOrNull(filePath))
 			{
 				var types = assemblyDefinition?.MainModule?.GetTypes();
 				if (types == null)
@@ -144,6 +144,21 @@ namespace SnagitCommonDotNet.Outputs.Utilities
 			}
 
 			return string.Empty;
+		}
+
+		/// <summary>
+		/// A native (non-.NET) dll reads as null, as it holds no metadata.
+		/// </summary>
+		private static AssemblyDefinition ReadAssemblyOrNull(string filePath)
+		{
+			try
+			{
+				return AssemblyDefinition.ReadAssembly(filePath);
+			}
+			catch (BadImageFormatException)
+			{
+				return null;
+			}
 		}
 
 		#endregion
