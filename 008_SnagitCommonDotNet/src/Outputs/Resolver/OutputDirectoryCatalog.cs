@@ -97,7 +97,7 @@ namespace SnagitCommonDotNet.Outputs.Resolver
             IEnumerable<TypeDefinition> types;
             try
             {
-                types = AssemblyDefinition.ReadAssembly(dllFilePath)
+                types = AssemblyDefinition.ReadAssembly(dllFilePath, new ReaderParameters { InMemory = true })
                     ?.MainModule
                     ?.GetTypes();
             }
