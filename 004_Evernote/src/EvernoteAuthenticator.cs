@@ -207,8 +207,8 @@ namespace Evernote
                     if (!string.IsNullOrEmpty(authToken))
                     {
                         // Store these for future uploads to this account.
-                        string userID = result["zenterex_userId"];
-                        string noteStoreUrl = Uri.UnescapeDataString(result["zenterex_noteStoreUrl"]);
+                        string userID = result["edam_userId"];
+                        string noteStoreUrl = Uri.UnescapeDataString(result["edam_noteStoreUrl"]);
                         return new EvernoteUser(userID, authToken, noteStoreUrl);
                     }
                 }

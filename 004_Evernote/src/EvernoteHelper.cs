@@ -16,8 +16,8 @@ using Thrift.Protocol;
 using Thrift.Transport;
 using Thrift.Transport.Client;
 
-using Evernote.ZENTEREX.Error;
-using Evernote.ZENTEREX.Type;
+using Evernote.EDAM.Error;
+using Evernote.EDAM.Type;
 
 namespace Evernote
 {
@@ -31,7 +31,7 @@ namespace Evernote
         /// <summary>
         /// The service's user-store address; AppPrefs.ServiceUrl, when set, replaces its base.
         /// </summary>
-        private const string UserStoreUrl = "https://www.evernote.com/zenterex/user";
+        private const string UserStoreUrl = "https://www.evernote.com/edam/user";
 
         /// <summary>
         /// The desktop app's command-line program, found in the app's install folder.
@@ -254,7 +254,7 @@ namespace Evernote
 
             Note created = CallService(
                 AppPrefs.NoteStoreUrl,
-                protocol => new ZENTEREX.NoteStore.NoteStore.Client(protocol).createNote(AppPrefs.AuthToken, note));
+                protocol => new EDAM.NoteStore.NoteStore.Client(protocol).createNote(AppPrefs.AuthToken, note));
             return created != null;
         }
 
@@ -277,14 +277,14 @@ namespace Evernote
         {
             return CallService(
                 ServiceAddress(UserStoreUrl),
-                protocol => new ZENTEREX.UserStore.UserStore.Client(protocol).getUser(AppPrefs.AuthToken));
+                protocol => new EDAM.UserStore.UserStore.Client(protocol).getUser(AppPrefs.AuthToken));
         }
 
         private static List<Notebook> ListNotebooks()
         {
             return CallService(
                 AppPrefs.NoteStoreUrl,
-                protocol => new ZENTEREX.NoteStore.NoteStore.Client(protocol).listNotebooks(AppPrefs.AuthToken));
+                protocol => new EDAM.NoteStore.NoteStore.Client(protocol).listNotebooks(AppPrefs.AuthToken));
         }
 
         /// <summary>

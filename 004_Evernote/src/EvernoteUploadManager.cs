@@ -2,7 +2,7 @@ using CommonManagedRes;
 
 using ObsaDex.ExtensibilityFramework.Plugins.Output;
 
-using Evernote.ZENTEREX.Error;
+using Evernote.EDAM.Error;
 
 namespace Evernote
 {
@@ -26,11 +26,11 @@ namespace Evernote
                 settingUploadPermission = sendToServer ? EvernoteHelper.SendImageToNotebook(filePath, notebookGuid, title, message) :
                                                          EvernoteHelper.SendToClient(filePath);
             }
-            catch (ZENTEREXUserException zenterexUserEx)
+            catch (EDAMUserException edamUserEx)
             {
                 // On expiry the stored sign-in is cleared and written out, so the next send fails
                 // the credential check and opens the options dialog for a new sign-in.
-                if (zenterexUserEx.ErrorCode == ZENTEREXErrorCode.AUTH_EXPIRED)
+                if (edamUserEx.ErrorCode == EDAMErrorCode.AUTH_EXPIRED)
                 {
                     EvernoteHelper.ClearUserAuth();
                     AppPrefs.Write();

@@ -1,5 +1,5 @@
-using Evernote.ZENTEREX.UserStore;
-using Evernote.ZENTEREX.Error;
+using Evernote.EDAM.UserStore;
+using Evernote.EDAM.Error;
 
 namespace Evernote
 {

@@ -111,8 +111,8 @@ namespace Evernote
 						var authToken = Uri.UnescapeDataString(oauthToken);
 						if (!string.IsNullOrEmpty(authToken))
 						{
-							var userName = parameters["zenterex_userId"];
-							var url = Uri.UnescapeDataString(parameters["zenterex_noteStoreUrl"]);
+							var userName = parameters["edam_userId"];
+							var url = Uri.UnescapeDataString(parameters["edam_noteStoreUrl"]);
 							User = new EvernoteUser(userName, authToken, url);
 						}
 					}

@@ -5,8 +5,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Threading.Tasks;
-using Evernote.ZENTEREX.NoteStore;
-using Evernote.ZENTEREX.UserStore;
+using Evernote.EDAM.NoteStore;
+using Evernote.EDAM.UserStore;
 using Thrift;
 using Thrift.Processor;
 using Thrift.Protocol;
@@ -16,8 +16,8 @@ namespace EvernoteServer
 {
     public class NoteServer
     {
-        public const string NoteStorePath = "/zenterex/note";
-        public const string UserStorePath = "/zenterex/user";
+        public const string NoteStorePath = "/edam/note";
+        public const string UserStorePath = "/edam/user";
 
         private readonly Dictionary<string, Func<HttpListenerContext, Task>> _routes =
             new Dictionary<string, Func<HttpListenerContext, Task>>(StringComparer.OrdinalIgnoreCase);

@@ -2,9 +2,9 @@
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using Evernote.ZENTEREX.NoteStore;
-using Evernote.ZENTEREX.Type;
-using Evernote.ZENTEREX.UserStore;
+using Evernote.EDAM.NoteStore;
+using Evernote.EDAM.Type;
+using Evernote.EDAM.UserStore;
 
 namespace EvernoteServer
 {

@@ -3,8 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using Evernote.ZENTEREX.NoteStore;
-using Evernote.ZENTEREX.Type;
+using Evernote.EDAM.NoteStore;
+using Evernote.EDAM.Type;
 
 namespace EvernoteServer
 {

@@ -102,8 +102,8 @@ namespace EvernoteServer
             return Reply(context, 200,
                 "oauth_token=" + Uri.EscapeDataString(accessToken) +
                 "&oauth_token_secret=" +
-                "&zenterex_userId=" + user.Id +
-                "&zenterex_noteStoreUrl=" + Uri.EscapeDataString(_server.NoteStoreUrl.ToString()));
+                "&edam_userId=" + user.Id +
+                "&edam_noteStoreUrl=" + Uri.EscapeDataString(_server.NoteStoreUrl.ToString()));
         }
 
         private Task ServeAuthorize(HttpListenerContext context)

@@ -3,8 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
-using Evernote.ZENTEREX.Error;
-using Evernote.ZENTEREX.Type;
+using Evernote.EDAM.Error;
+using Evernote.EDAM.Type;
 
 namespace EvernoteServer
 {
@@ -96,11 +96,11 @@ namespace EvernoteServer
                 var account = Authenticate(token);
                 if (notebook == null || string.IsNullOrEmpty(notebook.Name))
                 {
-                    throw UserError(ZENTEREXErrorCode.DATA_REQUIRED, "Notebook.name");
+                    throw UserError(EDAMErrorCode.DATA_REQUIRED, "Notebook.name");
                 }
                 if (account.Notebooks.Any(n => string.Equals(n.Name, notebook.Name, StringComparison.OrdinalIgnoreCase)))
                 {
-                    throw UserError(ZENTEREXErrorCode.BAD_DATA_FORMAT, "Notebook.name");
+                    throw UserError(EDAMErrorCode.BAD_DATA_FORMAT, "Notebook.name");
                 }
                 var stored = new Notebook { Guid = NewGuid(), Name = notebook.Name, DefaultNotebook = false };
                 account.Notebooks.Add(stored);
@@ -119,7 +119,7 @@ namespace EvernoteServer
                 var account = Authenticate(token);
                 if (note == null || string.IsNullOrEmpty(note.Title))
                 {
-                    throw UserError(ZENTEREXErrorCode.DATA_REQUIRED, "Note.title");
+                    throw UserError(EDAMErrorCode.DATA_REQUIRED, "Note.title");
                 }
                 var stored = note.DeepCopy();
                 stored.NotebookGuid = string.IsNullOrEmpty(note.NotebookGuid)
@@ -136,7 +136,7 @@ namespace EvernoteServer
                 {
                     if (resource.Data?.Body == null)
                     {
-                        throw UserError(ZENTEREXErrorCode.DATA_REQUIRED, "Resource.data");
+                        throw UserError(EDAMErrorCode.DATA_REQUIRED, "Resource.data");
                     }
                     byte[] hash;
                     using (var md5 = MD5.Create())
@@ -145,7 +145,7 @@ namespace EvernoteServer
                     }
                     if (resource.Data.BodyHash != null && !resource.Data.BodyHash.SequenceEqual(hash))
                     {
-                        throw UserError(ZENTEREXErrorCode.BAD_DATA_FORMAT, "Resource.data.bodyHash");
+                        throw UserError(EDAMErrorCode.BAD_DATA_FORMAT, "Resource.data.bodyHash");
                     }
                     resource.Data.BodyHash = hash;
                     resource.Data.Size = resource.Data.Body.Length;
@@ -178,7 +178,7 @@ namespace EvernoteServer
                 var found = Authenticate(token).Notes.FirstOrDefault(n => n.Guid == guid);
                 if (found == null)
                 {
-                    throw new ZENTEREXNotFoundException { Identifier = "Note.guid", Key = guid };
+                    throw new EDAMNotFoundException { Identifier = "Note.guid", Key = guid };
                 }
                 var copy = found.DeepCopy();
                 if (!withContent)
@@ -209,11 +209,11 @@ namespace EvernoteServer
         {
             if (token == null || !_tokens.TryGetValue(token, out var found))
             {
-                throw UserError(ZENTEREXErrorCode.INVALID_AUTH, "authenticationToken");
+                throw UserError(EDAMErrorCode.INVALID_AUTH, "authenticationToken");
             }
             if (found.ExpiresUtc <= DateTime.UtcNow)
             {
-                throw UserError(ZENTEREXErrorCode.AUTH_EXPIRED, "authenticationToken");
+                throw UserError(EDAMErrorCode.AUTH_EXPIRED, "authenticationToken");
             }
             return found.Account;
         }
@@ -223,14 +223,14 @@ namespace EvernoteServer
             var notebook = account.Notebooks.FirstOrDefault(n => n.Guid == guid);
             if (notebook == null)
             {
-                throw new ZENTEREXNotFoundException { Identifier = identifier, Key = guid };
+                throw new EDAMNotFoundException { Identifier = identifier, Key = guid };
             }
             return notebook;
         }
 
-        private static ZENTEREXUserException UserError(ZENTEREXErrorCode code, string parameter)
+        private static EDAMUserException UserError(EDAMErrorCode code, string parameter)
         {
-            return new ZENTEREXUserException { ErrorCode = code, Parameter = parameter };
+            return new EDAMUserException { ErrorCode = code, Parameter = parameter };
         }
 
         private static string NewGuid()

@@ -2,14 +2,14 @@
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using Evernote.ZENTEREX.Type;
-using Evernote.ZENTEREX.UserStore;
+using Evernote.EDAM.Type;
+using Evernote.EDAM.UserStore;
 
 namespace EvernoteServer
 {
   public partial class UserStoreHandler
   {
-    public Task<bool> checkVersion(string clientName, short zenterexVersionMajor, short zenterexVersionMinor, CancellationToken cancellationToken) => throw Unused();
+    public Task<bool> checkVersion(string clientName, short edamVersionMajor, short edamVersionMinor, CancellationToken cancellationToken) => throw Unused();
     public Task<BootstrapInfo> getBootstrapInfo(string locale, CancellationToken cancellationToken) => throw Unused();
     public Task<AuthenticationResult> authenticateLongSession(string username, string password, string consumerKey, string consumerSecret, string deviceIdentifier, string deviceDescription, bool supportsTwoFactor, CancellationToken cancellationToken) => throw Unused();
     public Task<AuthenticationResult> completeTwoFactorAuthentication(string authenticationToken, string oneTimeCode, string deviceIdentifier, string deviceDescription, CancellationToken cancellationToken) => throw Unused();

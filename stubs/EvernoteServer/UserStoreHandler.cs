@@ -2,8 +2,8 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using Evernote.ZENTEREX.Type;
-using Evernote.ZENTEREX.UserStore;
+using Evernote.EDAM.Type;
+using Evernote.EDAM.UserStore;
 
 namespace EvernoteServer
 {

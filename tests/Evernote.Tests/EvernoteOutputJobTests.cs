@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using CommonManagedRes;
-using Evernote.ZENTEREX.Type;
+using Evernote.EDAM.Type;
 using ObsaDex.ExtensibilityFramework.Plugins.Output;
 using Xunit;
 

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
-using Evernote.ZENTEREX.Error;
-using Evernote.ZENTEREX.NoteStore;
-using Evernote.ZENTEREX.Type;
-using Evernote.ZENTEREX.UserStore;
+using Evernote.EDAM.Error;
+using Evernote.EDAM.NoteStore;
+using Evernote.EDAM.Type;
+using Evernote.EDAM.UserStore;
 using EvernoteServer;
 using Thrift;
 using Thrift.Protocol;
@@ -16,7 +16,7 @@ using Xunit;
 namespace Evernote.Tests
 {
     /// <summary>
-    /// The ZENTEREX clients and processors over HTTP and the binary protocol, against the stand-in service.
+    /// The EDAM clients and processors over HTTP and the binary protocol, against the stand-in service.
     /// </summary>
     public class NoteServiceTests : IDisposable
     {
@@ -123,16 +123,16 @@ namespace Evernote.Tests
             var notes = NoteStoreClient();
             var users = UserStoreClient();
 
-            var expiredError = await Assert.ThrowsAsync<ZENTEREXUserException>(() => notes.createNote(expired, new Note { Title = "Capture" }));
-            var unknownUser = await Assert.ThrowsAsync<ZENTEREXUserException>(() => users.getUser("no such token"));
-            var missingTitle = await Assert.ThrowsAsync<ZENTEREXUserException>(() => notes.createNote(token, new Note()));
-            var missingNote = await Assert.ThrowsAsync<ZENTEREXNotFoundException>(() => notes.getNote(token, "no-such-note", true, true, false, false));
-            var missingNotebook = await Assert.ThrowsAsync<ZENTEREXNotFoundException>(
+            var expiredError = await Assert.ThrowsAsync<EDAMUserException>(() => notes.createNote(expired, new Note { Title = "Capture" }));
+            var unknownUser = await Assert.ThrowsAsync<EDAMUserException>(() => users.getUser("no such token"));
+            var missingTitle = await Assert.ThrowsAsync<EDAMUserException>(() => notes.createNote(token, new Note()));
+            var missingNote = await Assert.ThrowsAsync<EDAMNotFoundException>(() => notes.getNote(token, "no-such-note", true, true, false, false));
+            var missingNotebook = await Assert.ThrowsAsync<EDAMNotFoundException>(
                 () => notes.createNote(token, new Note { Title = "Capture", NotebookGuid = "no-such-notebook" }));
 
-            Assert.Equal(ZENTEREXErrorCode.AUTH_EXPIRED, expiredError.ErrorCode);
-            Assert.Equal(ZENTEREXErrorCode.INVALID_AUTH, unknownUser.ErrorCode);
-            Assert.Equal((ZENTEREXErrorCode.DATA_REQUIRED, "Note.title"), (missingTitle.ErrorCode, missingTitle.Parameter));
+            Assert.Equal(EDAMErrorCode.AUTH_EXPIRED, expiredError.ErrorCode);
+            Assert.Equal(EDAMErrorCode.INVALID_AUTH, unknownUser.ErrorCode);
+            Assert.Equal((EDAMErrorCode.DATA_REQUIRED, "Note.title"), (missingTitle.ErrorCode, missingTitle.Parameter));
             Assert.Equal(("Note.guid", "no-such-note"), (missingNote.Identifier, missingNote.Key));
             Assert.Equal(("Note.notebookGuid", "no-such-notebook"), (missingNotebook.Identifier, missingNotebook.Key));
         }

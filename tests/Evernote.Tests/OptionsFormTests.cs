@@ -4,7 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using Evernote.ZENTEREX.Type;
+using Evernote.EDAM.Type;
 using Xunit;
 
 namespace Evernote.Tests
