@@ -8,6 +8,7 @@ using System.Reflection;
 using Mono.Cecil;
 using ObsaDex.ExtensibilityFramework.Outputs;
 using ObsaDex.ExtensibilityFramework.Plugins.Output;
+using SnagitCommonDotNet.Outputs.Utilities;
 
 namespace SnagitCommonDotNet.Outputs.Resolver
 {
@@ -93,21 +94,13 @@ namespace SnagitCommonDotNet.Outputs.Resolver
 
         private static bool DllContainsPlugin(string dllFilePath)
         {
-            // ReadAssembly throws on a non-.NET file. Such a file holds no plugin.
-            IEnumerable<TypeDefinition> types;
-            try
+            // A non-.NET file reads as null and holds no plugin; disposing closes the file.
+            using (var assemblyDefinition = OutputMetadataReader.ReadAssemblyOrNull(dllFilePath))
             {
-                types = AssemblyDefinition.ReadAssembly(dllFilePath, new ReaderParameters { InMemory = true })
-                    ?.MainModule
-                    ?.GetTypes();
+                var types = assemblyDefinition?.MainModule?.GetTypes();
+                if (types != null)
+                    return types.Any(type => type?.BaseType?.Name == typeof(ObsaDexOutput).Name);
             }
-            catch (BadImageFormatException)
-            {
-                return false;
-            }
-
-            if (types != null)
-                return types.Any(type => type?.BaseType?.Name == typeof(ObsaDexOutput).Name);
 
             return false;
         }

@@ -149,7 +149,7 @@ namespace SnagitCommonDotNet.Outputs.Utilities
 		/// <summary>
 		/// A native (non-.NET) dll reads as null, as it holds no metadata.
 		/// </summary>
-		private static AssemblyDefinition ReadAssemblyOrNull(string filePath)
+		internal static AssemblyDefinition ReadAssemblyOrNull(string filePath)
 		{
 			try
 			{
