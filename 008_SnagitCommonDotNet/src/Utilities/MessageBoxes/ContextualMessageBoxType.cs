@@ -54,12 +54,12 @@ namespace SnagitCommonDotNet.Utilities.MessageBoxes
 		[MessageBoxDescription(MessageBoxCategory.Template, "IncompatibleTemplateInstallMajorMessage")]
 		IncompatibleTemplateMajor,
 
-		// idt3IncompatibleInstallsMajor
-		[MessageBoxDescription(MessageBoxCategory.Template, "IncompatibleTemplatesInstallMajorMessage")]
-		IncompatibleTemplatesMinor,
-
 		// idt3IncompatibleInstallsMinor
 		[MessageBoxDescription(MessageBoxCategory.Template, "IncompatibleTemplatesInstallMinorMessage")]
+		IncompatibleTemplatesMinor,
+
+		// idt3IncompatibleInstallsMajor
+		[MessageBoxDescription(MessageBoxCategory.Template, "IncompatibleTemplatesInstallMajorMessage")]
 		IncompatibleTemplatesMajor,
 
 		// idt3IncompatibleInstallsMinorUsable
