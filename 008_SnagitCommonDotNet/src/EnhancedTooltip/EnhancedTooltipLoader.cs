@@ -174,7 +174,7 @@ namespace SnagitCommonDotNet.EnhancedTooltip
                 {
                     // Standard tooltips are switched off only when the registry setting enables
                     // enhanced tooltips; otherwise both kinds stay active.
-                    ToggleToolTips(control, false);
+                    tooltipVm.ToggleDefaultTooltips(false);
                 }
         }
 

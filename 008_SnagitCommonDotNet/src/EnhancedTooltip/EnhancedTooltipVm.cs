@@ -16,7 +16,7 @@ namespace SnagitCommonDotNet.EnhancedTooltip
         private readonly double _additionalPopupOffset;
         private readonly double _additionalPointOffset;
         private readonly Size _placementTargetSize;
-        private bool _defaultTooltipsEnabled;
+        private bool _defaultTooltipsEnabled = true;
 
         #region Display properties
         private const double _designWidth = 350d;
@@ -56,8 +56,8 @@ namespace SnagitCommonDotNet.EnhancedTooltip
         /// <param name="enable"></param>
         public void ToggleDefaultTooltips(bool enable)
         {
-            // The latch skips the template walk when the state is unchanged; it starts false, so a
-            // first disable is skipped.
+            // The latch skips the template walk when the state is unchanged; it starts true, as
+            // standard tooltips do.
             if (enable != _defaultTooltipsEnabled)
             {
                 EnhancedTooltipLoader.ToggleToolTips(_placementTarget, enable);
