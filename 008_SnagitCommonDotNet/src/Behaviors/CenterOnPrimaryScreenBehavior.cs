@@ -7,7 +7,7 @@ namespace SnagitCommonDotNet.Behaviors
 
     public class CenterOnPrimaryScreenBehavior : Behavior<FrameworkElement>
     {
-        public static readonly DependencyProperty VerticalProportionProperty = DependencyProperty.Register(nameof(VerticalProportion), typeof(double), typeof(CenterOnPrimaryScreenBehavior), new PropertyMetadata(1.0, null, CoerceProportion));
+        public static readonly DependencyProperty VerticalProportionProperty = DependencyProperty.Register(nameof(VerticalProportion), typeof(double), typeof(CenterOnPrimaryScreenBehavior), new PropertyMetadata(0.5, null, CoerceProportion));
 
         public double VerticalProportion
         {
@@ -33,7 +33,7 @@ namespace SnagitCommonDotNet.Behaviors
             // Device pixels are divided by the system DPI scale. At 144 DPI the scale is 1.5, so a
             // 1080-pixel-high screen gives 720 units.
             double scale = MonitorAware.Models.DpiChecker.GetSystemDpi().X / 96.0;
-            // With the default proportion of 1.0, the top margin equals the full scaled screen
+            // With the default proportion of 0.5, the top margin equals half the scaled screen
             // height.
             double additionalTopMargin = (primaryScreenBounds.Height * VerticalProportion) / scale;
             element.Margin = new Thickness(
